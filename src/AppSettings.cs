@@ -1,0 +1,45 @@
+namespace Obsalin
+{
+    public class AppSettings
+    {
+        public string PhoneFormat { get; set; }
+
+        public string FilterPhoneInitial { get; set; }
+
+        public string Username { get; set; }
+
+        public string Password { get; set; }
+
+        public bool IsSaveOnlyHasPhone { get; set; }
+
+        public int IntervalListMin { get; set; }
+
+        public int IntervalListMax { get; set; }
+
+        public int IntervalNextPageMin { get; set; }
+
+        public int IntervalNextPageMax { get; set; }
+
+        public int IntervalDetailMin { get; set; }
+
+        public int IntervalDetailMax { get; set; }
+
+        public string FilterUrls { get; set; }
+
+        public AppSettings()
+        {
+            PhoneFormat = Module1.SERT("", 340298869);
+            FilterPhoneInitial = Module1.SERT("", 1630304345);
+            Username = "";
+            Password = "";
+            IsSaveOnlyHasPhone = (false | false);
+            IntervalListMin = (1 | 0);
+            IntervalListMax = (5 | 0);
+            IntervalNextPageMin = (1 | 0);
+            IntervalNextPageMax = (5 | 0);
+            IntervalDetailMin = (1 | 0);
+            IntervalDetailMax = (5 | 0);
+            FilterUrls = Module1.SERT("", 1897283182);
+        }
+    }
+}

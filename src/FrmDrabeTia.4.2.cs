@@ -1,0 +1,47 @@
+using AngleSharp.Dom;
+using AngleSharp.Html.Parser;
+using Mapster;
+using Newtonsoft.Json;
+using Obsalin.Base.Models;
+using Obsalin.BaseEleven;
+using Obsalin.Shared;
+using System;
+using WebView2.DevTools.Dom;
+
+namespace Obsalin
+{
+	/// <summary>
+	/// TALBEZADOTCOM
+	/// </summary>
+	[System.Runtime.InteropServices.ComVisible(true)]
+	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
+	public partial class FrmDrabeTia : FrmWithCallBack
+	{
+		private async void buttonX1_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				Session.Category = Category.Text;
+				string kategori_id = GetCategoryId(Session.Category);
+				string url = UrlUtama + " " + kategori_id;
+
+				if (Browser != null)
+				{
+					Browser.WebView.Stop();
+					await Browser.NavigateAndWaitAsync(url, 30000);
+				}
+				kategori_id = null;
+				url = null;
+			}
+			catch (Exception ex)
+			{
+				AddLog($"Error: {ex.Message}", "", true);
+			}
+		}
+
+		private async void FrmScrapTalbezaX_Shown(object sender, EventArgs e)
+		{
+			await SetDataList(true);
+		}
+	}
+}

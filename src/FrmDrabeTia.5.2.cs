@@ -1,0 +1,108 @@
+using Newtonsoft.Json;
+using System;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using WebView2.DevTools.Dom;
+namespace Obsalin
+{
+    public partial class FrmDrabeTia : FrmWithCallBack
+    {
+
+        private async void ScrapeResult()
+        {
+            int index = 0;
+            try
+            { 
+                index = 1;
+                Session.LastProcess = "";
+                index = 2;
+                //Wait loader
+                int interval = new RandomGenerator().RandomNumber(Session.Cfg.IntervalListMin, Session.Cfg.IntervalListMax);
+                ShowWaiting(interval);
+                await Task.Delay(interval * 1000);
+
+                if (IsDevelopment)
+                {
+                    App.IsiListKode(ToolId, 201, "", "Menunggu proses dropdown list {selector}" );
+                }
+                // Wait result
+                string prosesCode = App.ProsesCode(ToolId, "");
+                if (prosesCode.IsNullOrEmpty()) { prosesCode = "#list-result,.list-result"; }
+
+                index = 6;
+
+
+                HtmlElement elmResult = await WebView2Helper.FindElementSafe(Driver, prosesCode, true);
+                if (elmResult != null)
+                {
+                    index = 7;
+                    StopScrape();
+                    AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, "“”‘’", true);
+                    ShowWarningDialog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, true);
+                    return;
+                }
+                else
+                {
+                    // scrape rendered list results again - interval
+
+                    index = 7; 
+                    await GetList();
+
+                    int count = Session.Targets.Count;
+                    index = 8;
+                    if (count > 0)
+                    {
+                        if (!Session.IsProcessing) { GetDetail(); }
+                    }
+                    else
+                    {
+                        Session.IsStopScroll = true;
+                        AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, "”“’‘", true);
+                        StopScrape();
+                    }
+                    
+                }
+
+                prosesCode = null;
+                elmResult = null;
+               
+
+
+            }
+            catch (Exception ex)
+            {
+                AddLog(string.Format("GetListApi Index {0} - {1}", index, ex.Message), "‘”’“", true);
+                StopScrape();
+            }
+
+        }
+        
+
+        private async void EntryPoint()
+        {
+            int index = 0;
+            try
+            {
+                index = 1;
+                await SetDataList(false);
+                index = 2;
+                int waitMax = 10000;
+                int _waitdrv = 0;
+                while (_waitdrv < waitMax / 100)
+                {
+                    if (Browser != null) { break; }
+                    await Task.Delay(100);
+                    _waitdrv++;
+                }
+                index = 3;
+                await Browser.InitBrowser(); 
+                 
+            }
+            catch (Exception ex)
+            {
+                AddLog(string.Format("GetDetailSetting Index {0} - {1}", index, ex.Message), "REZQBFBIVGAY", true);
+            }
+        }
+         
+    }
+}

@@ -1,0 +1,11 @@
+namespace Obsalin
+{
+    public class IndonetworkUser
+    {
+        public IndonetworkUserData data { get; set; }
+
+        public IndonetworkUser()
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+/*
+ * XORs every character of text with key; returns null when called from another assembly.
+ */
+using System.Reflection;
+using System.Text;
+
+internal class Module1
+{
+	public static string XorString(string text, int key)
+	{
+		if (Assembly.GetExecutingAssembly().FullName != Assembly.GetCallingAssembly().FullName)
+		{
+			return null;
+		}
+		StringBuilder builder = new StringBuilder();
+		for (int index = 0; index < text.Length; index++)
+		{
+			char current = text[index];
+			// The cast keeps only the low 16 bits.
+			builder.Append((char)(current ^ key));
+		}
+		return builder.ToString();
+	}
+}
