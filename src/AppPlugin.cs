@@ -3,7 +3,7 @@
  * form needs it, and each host call goes to that work form.
  */
 using System.Threading.Tasks;
-using SunnyUI;
+using Obsalin.Shared;
 
 namespace Obsalin;
 

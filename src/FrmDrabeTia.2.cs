@@ -1,8 +1,7 @@
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
-using Serenity.Services;
-using SunnyUI;
+using Obsalin.Shared;
 using System;
 using System.Windows.Forms;
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using Sunny.UI;
+using Obsalin.Dto;
+using Obsalin.Shared;
 
 using static Module1;
 
@@ -14,14 +16,14 @@ public partial class FrmDrabeTia : FrmWithCallBack
         this.BtnProses.Enabled = true;
         this.BtnActions.Enabled = true;
 
-        this.AddLog(BaseConfig<CT>.Current.ReadyToStart, SERT("", 1142137046), true);
+        this.AddLog(BaseConfig<FormTexts>.Current.ReadyToStart, SERT("", 1142137046), true);
 
         if (this.IsLastSessionNotCompleted)
         {
             this.IsLastSessionNotCompleted = false;
 
             var confirmResult = this.ShowAskDialog(SERT("Information", 871318254),
-                BaseConfig<CT>.Current.SessionNotCompleted.Replace(CT.ToolName, ToolName), UIStyle.Orange, true);
+                BaseConfig<FormTexts>.Current.SessionNotCompleted.Replace(FormTexts.ToolName, ToolName), UIStyle.Orange, true);
 
             if (confirmResult)
             {

@@ -14,31 +14,8 @@ using Z.ExtensionMethods;
 
 namespace Obsalin
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
-    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
     public partial class FrmDrabeTia : FrmWithCallBack
     {
-        private System.Windows.Forms.TabPage TabProcess;
-        private System.Windows.Forms.TabPage TabResult;
-        private System.Windows.Forms.TabPage TabLogs;
-        private Sunny.UI.UIButton BtnProses;
-        private Sunny.UI.UICheckBox IsLoadImages;
-        private Sunny.UI.UIButton BtnExportToExcel;
-        private Sunny.UI.UILabel LblOptions;
-        private Sunny.UI.UILabel LblLimitResults;
-        private Sunny.UI.UITextBox LimitResults;
-        private Sunny.UI.UILabel LblData;
-        private Sunny.UI.UICheckBox IsDebug;
-        private Sunny.UI.UIButton BtnActions;
-        private Sunny.UI.UIButton BtnOtherOptions;
-        private Sunny.UI.UIComboBox Category;
-        private Sunny.UI.UILabel LblCategory;
-        private Sunny.UI.UIButton BtnContinue;
-        private Sunny.UI.UILabel LblSaveToList;
-        private Sunny.UI.UIComboTreeView SaveToList;
-        private System.Windows.Forms.ToolStripMenuItem MnClearCache;
-        private System.Windows.Forms.ToolStripMenuItem MnTest;
-
         public void ShowWaiting(int inSecond)
         {
             // Invoke runs the body on the UI thread and blocks the caller until it finishes.

@@ -1,9 +1,6 @@
 using AngleSharp.Dom;
 using AngleSharp.Html.Parser;
-using Mapster;
 using Newtonsoft.Json;
-using Obsalin.Base.Models;
-using Obsalin.BaseEleven;
 using Obsalin.Shared;
 using System;
 using WebView2.DevTools.Dom;
@@ -13,8 +10,6 @@ namespace Obsalin
 	/// <summary>
 	/// TALBEZADOTCOM
 	/// </summary>
-	[System.Runtime.InteropServices.ComVisible(true)]
-	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
 	public partial class FrmDrabeTia : FrmWithCallBack
 	{
 		private async void buttonX1_Click(object sender, EventArgs e)

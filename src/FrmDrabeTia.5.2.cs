@@ -3,6 +3,8 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WebView2.DevTools.Dom;
+using Obsalin.Shared;
+using Z.ExtensionMethods;
 namespace Obsalin
 {
     public partial class FrmDrabeTia : FrmWithCallBack
@@ -32,13 +34,13 @@ namespace Obsalin
                 index = 6;
 
 
-                HtmlElement elmResult = await WebView2Helper.FindElementSafe(Driver, prosesCode, true);
+                WebView2.DevTools.Dom.HtmlElement elmResult = await WebView2Helper.FindElementSafe(Driver, prosesCode, true);
                 if (elmResult != null)
                 {
                     index = 7;
                     StopScrape();
-                    AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, "“”‘’", true);
-                    ShowWarningDialog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, true);
+                    AddLog(Sunny.UI.BaseConfig<FormTexts>.Current.NoResultStop, "“”‘’", true);
+                    ShowWarningDialog(Sunny.UI.BaseConfig<FormTexts>.Current.NoResultStop, true);
                     return;
                 }
                 else
@@ -57,7 +59,7 @@ namespace Obsalin
                     else
                     {
                         Session.IsStopScroll = true;
-                        AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, "”“’‘", true);
+                        AddLog(Sunny.UI.BaseConfig<FormTexts>.Current.NoResultStop, "”“’‘", true);
                         StopScrape();
                     }
                     

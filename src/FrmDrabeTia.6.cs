@@ -1,4 +1,5 @@
 using System;
+using Obsalin.Shared;
 
 namespace Obsalin
 {
@@ -48,7 +49,7 @@ namespace Obsalin
                 var ony = GetCategoryId(Session.Category);
 
                 gna = 3;
-                string trj = UrlUtama + "ꊤ" + ony;
+                string trj = UrlUtama + "/pages/articles/" + ony;
 
                 gna = 4;
 
@@ -61,7 +62,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                AddLog(string.Format("", gna, ex.Message), "傛催催傱催", true);
+                AddLog(string.Format("{1} - {0}", gna, ex.Message), "傛催催傱催", true);
             }
 
         }

@@ -1,4 +1,4 @@
-using Mapster;
+using Obsalin.Shared;
 using Newtonsoft.Json;
 using System;
 using System.Threading.Tasks;
@@ -73,7 +73,7 @@ namespace Obsalin
                     if (targetCount > 0)
                     {
 
-                        if (!Session.IsProcessing) GetDetail();//semasa belum processing, maka lakukan GetDetail
+                        if (Session.IsProcessing) GetDetail();//while the run is on, go on with the details
 
                     }
                     else

@@ -1,4 +1,4 @@
-using Mapster;
+using Obsalin.Shared;
 using Microsoft.CSharp.RuntimeBinder;
 using Obsalin.DrabeTia.Properties;
 using Sunny.UI;
@@ -34,6 +34,7 @@ namespace Obsalin
                 FrmMenu.SetStatusBar(Account, $"");
                 Log.ClearData();
                 Result.ClearData();
+                LstStr.Clear();
                 Session.Targets.Clear();
                 if(LimitResults.Text == Sunny.UI.BaseConfig<FormTexts>.Current.NoLimit) LimitResults.Text = "10";
                 Session.SearchKeyword = "";
@@ -49,7 +50,7 @@ namespace Obsalin
                 BtnRefreshList.Enabled = false;
                 BtnOtherOptions.Enabled = false;
                 BtnActions.Enabled = false;
-                Progres.Visible = false;
+                Progres.Visible = true;
                 BtnExportToExcel.Visible = Result.Datas.Count > 0;
                 Session.Page = 1;
                 Session.ScrollKe = 1;

@@ -3,7 +3,6 @@ using Sunny.UI;
 using System;
 using System.Windows.Forms;
 using WebView2.DevTools.Dom;
-using Z.Core.Shared.Code;
 
 namespace Obsalin
 {
@@ -37,6 +36,7 @@ namespace Obsalin
                 {
                     WebChromeClient eventClient = new WebChromeClient();
                     eventClient.ProgressReceived += EventClient_ProgressReceived; 
+                    Browser.WebChromeClient = eventClient;
                 }));
             }
             catch (Exception ex)
@@ -54,7 +54,10 @@ namespace Obsalin
                 {
                     try
                     {
-                        
+                        Step = 1;
+                        Driver = Browser.DevToolsContext;
+                        Step = 2;
+                        if (Session.IsProcessing) ScrollAndNextPage();
                     }
                     catch (Exception ex)
                     {

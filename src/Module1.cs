@@ -6,6 +6,9 @@ using System.Text;
 
 internal class Module1
 {
+	/// <summary>Where the code hides its own strings: the text is returned as given.</summary>
+	public static string SERT(string text, int key) => text;
+
 	public static string XorString(string text, int key)
 	{
 		if (Assembly.GetExecutingAssembly().FullName != Assembly.GetCallingAssembly().FullName)

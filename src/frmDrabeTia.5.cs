@@ -1,14 +1,12 @@
-using AxLibrary.Domain.Entity;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using Obsalin.Dto;
-using Serenity;
+using Obsalin.Shared;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WebView2.DevTools.Dom;
-using Obsalin.Domain.Entity;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace Obsalin
@@ -23,7 +21,7 @@ namespace Obsalin
 			if (IsLastSessionNotCompleted)
 			{
 				IsLastSessionNotCompleted = false;
-				if (!ShowAskDialog("𝐏𝐄𝐍𝐆𝐀𝐓𝐔𝐑𝐀𝐍 𝐒𝐄𝐒𝐈", BaseConfig<FormTexts>.Current.SessionNotCompleted.Replace("", ToolName), UIStyle.Orange, true))
+				if (!ShowAskDialog("𝐏𝐄𝐍𝐆𝐀𝐓𝐔𝐑𝐀𝐍 𝐒𝐄𝐒𝐈", BaseConfig<FormTexts>.Current.SessionNotCompleted.Replace(FormTexts.ToolName, ToolName), UIStyle.Orange, true))
 				{
 					BtnContinue.Visible = false;
 					Session.Page = 1;

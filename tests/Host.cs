@@ -1,0 +1,109 @@
+// Runs the example's host window with the plug-in on an STA thread with its own message loop, with
+// the host's folders and the sites folder in a temporary directory, and acts through the controls.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Example;
+using Obsalin;
+using Obsalin.Shared;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    public sealed class Host : IDisposable
+    {
+        public readonly string Dir;
+        public readonly Account Account = new Account { Code = "C1", Id = "7" };
+        public FrmMenu Menu;
+        public AppPlugin Plugin;
+        readonly Thread thread;
+
+        public Host(string dir = null)
+        {
+            Dir = dir ?? Path.Combine(Path.GetTempPath(), "drabetia-" + Guid.NewGuid().ToString("N"));
+            if (dir == null) Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites"), Sites);
+            Environment.SetEnvironmentVariable("OBSALIN_HOME", Dir);
+            Environment.SetEnvironmentVariable("OBSALIN_SITES", Sites);
+            thread = new Thread(() =>
+            {
+                var menu = new FrmMenu();
+                Plugin = new AppPlugin(Account, menu);
+                menu.Open(Plugin);
+                menu.HandleCreated += (s, e) => Menu = menu;
+                Application.Run(menu);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public string Sites => Path.Combine(Dir, "sites");
+        public FrmDrabeTia Form => Plugin.FrmPlugin;
+        public AppSession Session => Get<AppSession>("Session");
+        public string SessionFile => Path.Combine(Dir, "sessions", "talbezacom_C1_7.json");
+
+        /// <summary>A private member of the work form: its controls, panels, browser and session.</summary>
+        public T Get<T>(string name) => (T)typeof(FrmDrabeTia).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+
+        public T Ui<T>(Func<T> func)
+        {
+            for (int i = 0; Menu == null; i++) { Assert.True(i < 300, "the host window did not open"); Thread.Sleep(50); }
+            return (T)Menu.Invoke(func);
+        }
+
+        public void Ui(Action action) => Ui(() => { action(); return 0; });
+
+        public void WaitFor(Func<bool> condition, string what, int seconds = 20)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!Ui(condition)) { Assert.True(DateTime.Now < end, "timed out waiting for " + what); Thread.Sleep(50); }
+        }
+
+        /// <summary>The browser view once the plug-in has started and opened its first page.</summary>
+        public BrowserView Browser()
+        {
+            WaitFor(() => Get<AxBrowser>("Browser")?.WebView.Source != null, "the browser");
+            return Ui(() => Get<AxBrowser>("Browser").WebView);
+        }
+
+        /// <summary>Waits for a modal box whose text holds <paramref name="text"/>, then answers it.</summary>
+        public void Answer(string text, bool ok, string input = null)
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Controls.Cast<Control>().Any(c => c.Text.Contains(text)))) != null, "a box saying " + text);
+            Ui(() =>
+            {
+                if (input != null) box.Controls["Input"].Text = input;
+                box.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).First(b => b.Text == (ok ? "OK" : "Cancel")).PerformClick();
+            });
+        }
+
+        /// <summary>Sets the session's waits to zero, the detail wait to <paramref name="detail"/> seconds.</summary>
+        public void Fast(int detail = 0) => Ui(() =>
+        {
+            var cfg = Session.Cfg;
+            cfg.IntervalListMin = cfg.IntervalListMax = cfg.IntervalNextPageMin = cfg.IntervalNextPageMax = 0;
+            cfg.IntervalDetailMin = cfg.IntervalDetailMax = detail;
+        });
+
+        public void Dispose()
+        {
+            if (thread.IsAlive) Ui(() => Menu.Close());
+            thread.Join(10000);
+        }
+
+        static void Copy(string from, string to)
+        {
+            foreach (var file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                var target = to + file.Substring(from.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+        }
+    }
+}
