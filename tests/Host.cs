@@ -25,8 +25,7 @@ namespace Tests
 
         public Host(string dir = null)
         {
-            Dir = dir ?? Path.Combine(Path.GetTempPath(), "drabetia-" + Guid.NewGuid().ToString("N"));
-            if (dir == null) Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites"), Sites);
+            Dir = dir ?? NewDir();
             Environment.SetEnvironmentVariable("OBSALIN_HOME", Dir);
             Environment.SetEnvironmentVariable("OBSALIN_SITES", Sites);
             thread = new Thread(() =>
@@ -41,10 +40,20 @@ namespace Tests
             thread.Start();
         }
 
+        /// <summary>A temporary folder for the host, with a copy of the sites.</summary>
+        public static string NewDir()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "drabetia-" + Guid.NewGuid().ToString("N"));
+            Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites"), Path.Combine(dir, "sites"));
+            Directory.CreateDirectory(Path.Combine(dir, "sessions"));
+            return dir;
+        }
+
         public string Sites => Path.Combine(Dir, "sites");
         public FrmDrabeTia Form => Plugin.FrmPlugin;
         public AppSession Session => Get<AppSession>("Session");
-        public string SessionFile => Path.Combine(Dir, "sessions", "talbezacom_C1_7.json");
+        public string SessionFile => SessionPath(Dir);
+        public static string SessionPath(string dir) => Path.Combine(dir, "sessions", "talbezacom_C1_7.json");
 
         /// <summary>A private member of the work form: its controls, panels, browser and session.</summary>
         public T Get<T>(string name) => (T)typeof(FrmDrabeTia).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
