@@ -57,6 +57,7 @@ namespace Obsalin
                 Session.IsProcessing = true;
                 Session.IsStopScroll = false;
                 BtnProses.Text = Sunny.UI.BaseConfig<FormTexts>.Current.Stop;
+                BtnProses.Enabled = true;
                 Session.JmlInsert = 0;
                 Session.JmlUpdate = 0;
                 Session.JmlIgnored = 0;

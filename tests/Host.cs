@@ -17,27 +17,47 @@ namespace Tests
 {
     public sealed class Host : IDisposable
     {
+        /// <summary>
+        /// The one UI thread of all the tests: under Mono the Windows Forms synchronization context
+        /// posts every continuation to the thread that first made it.
+        /// </summary>
+        static readonly Control loop = StartLoop();
+
         public readonly string Dir;
         public readonly Account Account = new Account { Code = "C1", Id = "7" };
         public FrmMenu Menu;
         public AppPlugin Plugin;
-        readonly Thread thread;
 
         public Host(string dir = null)
         {
             Dir = dir ?? NewDir();
             Environment.SetEnvironmentVariable("OBSALIN_HOME", Dir);
             Environment.SetEnvironmentVariable("OBSALIN_SITES", Sites);
-            thread = new Thread(() =>
+            loop.BeginInvoke(new Action(() =>
             {
                 var menu = new FrmMenu();
                 Plugin = new AppPlugin(Account, menu);
                 menu.Open(Plugin);
-                menu.HandleCreated += (s, e) => Menu = menu;
-                Application.Run(menu);
-            });
+                Menu = menu;
+                menu.Show();
+            }));
+        }
+
+        static Control StartLoop()
+        {
+            Control control = null;
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                control = new Control();
+                control.CreateControl();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+            ready.Wait();
+            return control;
         }
 
         /// <summary>A temporary folder for the host, with a copy of the sites.</summary>
@@ -61,10 +81,36 @@ namespace Tests
         public T Ui<T>(Func<T> func)
         {
             for (int i = 0; Menu == null; i++) { Assert.True(i < 300, "the host window did not open"); Thread.Sleep(50); }
-            return (T)Menu.Invoke(func);
+            return (T)loop.Invoke(func);
         }
 
         public void Ui(Action action) => Ui(() => { action(); return 0; });
+
+        /// <summary>Clicks a button of the work form without waiting, as a box it opens would block.</summary>
+        public void Click(string button)
+        {
+            Ui(() => 0);
+            loop.BeginInvoke(new Action(() => Get<Button>(button).PerformClick()));
+        }
+
+        /// <summary>Makes a list in the store, refreshes the form's lists and checks it.</summary>
+        public void CheckList(string name)
+        {
+            Ui(() => ListStore.AddList(name));
+            Click("BtnRefreshList");
+            WaitFor(() => Get<TreeView>("SaveToList").Nodes.Find(ListStore.GetLists().Last().Id, false).Any(), "the new list");
+            Ui(() => Get<TreeView>("SaveToList").Nodes[Get<TreeView>("SaveToList").Nodes.Count - 1].Checked = true);
+        }
+
+        /// <summary>Starts a run with the limit, waits of zero but the detail wait, into a new list.</summary>
+        public void Run(int limit, int detail = 0)
+        {
+            Browser();
+            Fast(detail);
+            CheckList("Leads");
+            Ui(() => Get<TextBox>("LimitResults").Text = limit.ToString());
+            Click("BtnProses");
+        }
 
         public void WaitFor(Func<bool> condition, string what, int seconds = 20)
         {
@@ -99,11 +145,7 @@ namespace Tests
             cfg.IntervalDetailMin = cfg.IntervalDetailMax = detail;
         });
 
-        public void Dispose()
-        {
-            if (thread.IsAlive) Ui(() => Menu.Close());
-            thread.Join(10000);
-        }
+        public void Dispose() => Ui(() => Menu.Close());
 
         static void Copy(string from, string to)
         {
