@@ -108,8 +108,20 @@ namespace Tests
             Browser();
             Fast(detail);
             CheckList("Leads");
+            Start(limit);
+        }
+
+        public void Start(int limit)
+        {
             Ui(() => Get<TextBox>("LimitResults").Text = limit.ToString());
             Click("BtnProses");
+        }
+
+        /// <summary>Waits for the end of a run that gives <paramref name="leads"/> leads.</summary>
+        public Obsalin.Dto.Lead[] Leads(int leads) 
+        {
+            WaitFor(() => !Session.IsProcessing && Get<AxScrape>("Result").Datas.Count == leads, leads + " leads");
+            return Ui(() => Get<AxScrape>("Result").Datas.ToArray());
         }
 
         public void WaitFor(Func<bool> condition, string what, int seconds = 20)
