@@ -19,8 +19,7 @@ namespace Tests
         {
             using var host = new Host();
             host.Run(4);
-            host.WaitFor(() => Idle(host) && host.Get<AxScrape>("Result").Datas.Count == 4, "four leads");
-            var leads = Leads(host);
+            var leads = host.Leads(4);
             Assert.Equal(new[] { "Nile Star Trading", "Cairo Print House", "Delta Fresh Foods", "Giza Stone Works" }, leads.Select(l => l.Name));
             Assert.Equal("+20 2 3777 0404", leads[3].Phone);
             Assert.Equal("12 Tahrir Street, Cairo", leads[0].Address);
@@ -73,8 +72,7 @@ namespace Tests
             host.Browser();
             host.Fast();
             host.Click("BtnContinue");
-            host.WaitFor(() => Idle(host) && host.Get<AxScrape>("Result").Datas.Count == 4, "the remaining leads");
-            Assert.Equal(4, Leads(host).Select(l => l.Url).Distinct().Count());
+            Assert.Equal(4, host.Leads(4).Select(l => l.Url).Distinct().Count());
             Assert.Empty(host.Ui(() => host.Session.Targets));
         }
 
@@ -115,9 +113,7 @@ namespace Tests
             var page2 = Path.Combine(host.Sites, "www.talbeza.com", "pages", "articles", "page-2.html");
             File.WriteAllText(page2, File.ReadAllText(page2).Replace("<div id=\"thumblist_card\">", "<div id=\"thumblist_card\"><a href=\"/listing/1.html\">again</a>"));
             host.Run(10);
-            host.WaitFor(() => Idle(host) && host.Session.IsStopScroll, "the run to end");
-            Assert.Equal(5, Leads(host).Length);
-            Assert.Equal(5, Leads(host).Select(l => l.Url).Distinct().Count());
+            Assert.Equal(5, host.Leads(5).Select(l => l.Url).Distinct().Count());
             Assert.Equal(2, host.Ui(() => host.Session.Page));
         }
 
