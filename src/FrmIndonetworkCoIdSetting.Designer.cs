@@ -8,8 +8,9 @@ namespace Obsalin
         /// <summary>A label and a field, named after the setting, for every AppSettings value.</summary>
         private void InitializeComponent()
         {
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Padding = new Padding(10) };
-            foreach (var property in typeof(AppSettings).GetProperties())
+            var properties = typeof(AppSettings).GetProperties();
+            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = properties.Length + 1, AutoScroll = true, Padding = new Padding(10) };
+            foreach (var property in properties)
             {
                 Control field = property.PropertyType == typeof(bool) ? new CheckBox()
                     : property.PropertyType == typeof(int) ? new NumericUpDown { Maximum = 3600 }
