@@ -86,11 +86,11 @@ namespace Tests
 
         public void Ui(Action action) => Ui(() => { action(); return 0; });
 
-        /// <summary>Clicks a button of the work form without waiting, as a box it opens would block.</summary>
-        public void Click(string button)
+        /// <summary>Clicks a button or menu item of the work form without waiting, as a box it opens would block.</summary>
+        public void Click(string control)
         {
             Ui(() => 0);
-            loop.BeginInvoke(new Action(() => Get<Button>(button).PerformClick()));
+            loop.BeginInvoke(new Action(() => ((dynamic)Get<object>(control)).PerformClick()));
         }
 
         /// <summary>Makes a list in the store, refreshes the form's lists and checks it.</summary>
@@ -118,7 +118,7 @@ namespace Tests
         }
 
         /// <summary>Waits for the end of a run that gives <paramref name="leads"/> leads.</summary>
-        public Obsalin.Dto.Lead[] Leads(int leads) 
+        public Obsalin.Dto.Lead[] Leads(int leads)
         {
             WaitFor(() => !Session.IsProcessing && Get<AxScrape>("Result").Datas.Count == leads, leads + " leads");
             return Ui(() => Get<AxScrape>("Result").Datas.ToArray());

@@ -92,13 +92,13 @@ namespace Tests
             var view = host.Browser();
             File.WriteAllText(Path.Combine(host.Sites, "www.talbeza.com", "pages", "articles", "index.html"), "<html><body>Changed</body></html>");
             host.Ui(() => view.Source = new Uri("https://www.talbeza.com/listing/1.html"));
-            host.Ui(() => host.Menu.BeginInvoke(new Action(() => host.Get<ToolStripMenuItem>("MnClearCache").PerformClick())));
+            host.Click("MnClearCache");
             host.Answer("temizlemek", false);
             host.Ui(() => view.Source = new Uri("https://www.talbeza.com/pages/articles/"));
             Assert.DoesNotContain("Changed", host.Ui(() => view.Text));
 
             host.Ui(() => view.Source = new Uri("https://www.talbeza.com/listing/1.html"));
-            host.Ui(() => host.Menu.BeginInvoke(new Action(() => host.Get<ToolStripMenuItem>("MnClearCache").PerformClick())));
+            host.Click("MnClearCache");
             host.Answer("temizlemek", true);
             host.WaitFor(() => view.Source.AbsoluteUri == "https://www.talbeza.com/pages/articles/", "the home page");
             Assert.Contains("Changed", host.Ui(() => view.Text));
