@@ -82,14 +82,13 @@ namespace Tests
             using var host = new Host();
             var view = host.Browser();
             host.Ui(() => view.Source = new System.Uri("https://www.talbeza.com/listing/1.html"));
-            host.Ui(() =>
-            {
-                var category = host.Get<ComboBox>("Category");
-                category.Items.Add("Food");
-                category.SelectedIndex = 0;
-            });
-            host.WaitFor(() => view.Source.AbsoluteUri == "https://www.talbeza.com/pages/articles/", "the category page");
-            Assert.Equal("Food", host.Ui(() => host.Session.Category));
+            var name = host.Ui(() => (string)host.Get<ComboBox>("Category").Items[1]);
+            var id = (string)typeof(FrmDrabeTia).GetMethod("GetCategoryId", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(host.Form, new object[] { name });
+            Assert.NotEmpty(id);
+            host.Ui(() => host.Get<ComboBox>("Category").SelectedIndex = 1);
+            var page = new System.Uri(host.Form.UrlUtama + "/pages/articles/" + id).AbsoluteUri;
+            host.WaitFor(() => view.Source.AbsoluteUri == page, "the category page");
+            Assert.Equal(name, host.Ui(() => host.Session.Category));
         }
 
         [Fact]
