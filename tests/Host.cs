@@ -57,6 +57,12 @@ namespace Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.Wait();
+            // Ends the loop before the runner unloads the domain, which would abort the thread mid-paint.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                control.BeginInvoke(new Action(Application.ExitThread));
+                thread.Join(10000);
+            };
             return control;
         }
 
