@@ -27,7 +27,7 @@ namespace Obsalin
             IsLastSessionNotCompleted = Session.IsProcessing;
             Session.IsProcessing = false;
 
-            Category.Text = Session.Category;
+            Category.SelectedItem = Session.Category;
             LimitResults.Text = Session.TargetLimit.ToString();
             IsDebug.Checked = Session.IsDebug;
             IsLoadImages.Checked = Session.IsLoadImage;

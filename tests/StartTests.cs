@@ -18,6 +18,10 @@ namespace Tests
             return dir;
         }
 
+        // A Category item as FrmDrabeTia.Designer.cs writes it; Module1 is internal to the plug-in.
+        static string DesignerItem(string text, int key) =>
+            (string)typeof(FrmDrabeTia).Assembly.GetType("Module1").GetMethod("SERT").Invoke(null, new object[] { text, key });
+
         [Fact]
         public void OpensWithNewSessionAndCategoryPage()
         {
@@ -28,16 +32,18 @@ namespace Tests
             Assert.Equal("10", host.Ui(() => host.Get<UITextBox>("LimitResults").Text));
             Assert.True(host.Ui(() => host.Get<AxLog>("Log").Parent == host.Get<System.Windows.Forms.TabPage>("TabLogs")
                 && host.Get<AxScrape>("Result").Parent == host.Get<System.Windows.Forms.TabPage>("TabResult")));
+            Assert.Equal(-1, host.Ui(() => host.Get<UIComboBox>("Category").SelectedIndex));
+            Assert.Equal("", host.Ui(() => host.Session.Category));
         }
 
         [Fact]
         public void SavedSessionValuesComeBack()
         {
-            var session = new AppSession("talbezacom", "Talbeza.com", new AppSettings()) { TargetLimit = 25, IsDebug = true, IsLoadImage = true, Category = "Food" };
+            var session = new AppSession("talbezacom", "Talbeza.com", new AppSettings()) { TargetLimit = 25, IsDebug = true, IsLoadImage = true, Category = DesignerItem(@"癯癜癏癌癏瘎癘癋瘎癯癜癏盉瘎白癋癅癚盘癜盒", 841381418) };
             using var host = new Host(DirWithSession(session));
             host.Browser();
             Assert.Equal("25", host.Ui(() => host.Get<UITextBox>("LimitResults").Text));
-            Assert.Equal("Food", host.Ui(() => host.Get<UIComboBox>("Category").Text));
+            Assert.Equal(session.Category, host.Ui(() => host.Get<UIComboBox>("Category").SelectedItem));
             Assert.True(host.Ui(() => host.Get<UICheckBox>("IsDebug").Checked && host.Get<UICheckBox>("IsLoadImages").Checked));
         }
 
