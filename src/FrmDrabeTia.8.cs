@@ -24,6 +24,7 @@ namespace Obsalin
                 step = 2;
                 BtnProses.Enabled = false;
                 step = 3;
+                if(LimitResults.Text == Sunny.UI.BaseConfig<FormTexts>.Current.NoLimit) LimitResults.Text = "10";
                 Session.Category = Category.Text;
                 Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
                 Session.IsDebug = IsDebug.Checked;
@@ -36,7 +37,6 @@ namespace Obsalin
                 Result.ClearData();
                 LstStr.Clear();
                 Session.Targets.Clear();
-                if(LimitResults.Text == Sunny.UI.BaseConfig<FormTexts>.Current.NoLimit) LimitResults.Text = "10";
                 Session.SearchKeyword = "";
                 Session.Category = Category.Text;
                 Session.TargetLimit = Convert.ToInt32(LimitResults.Text);

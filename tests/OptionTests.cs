@@ -75,6 +75,19 @@ namespace Tests
         }
 
         [Fact]
+        public void NoLimitTextRunsWithTheDefaultLimit()
+        {
+            using var host = new Host();
+            host.Browser();
+            host.Fast();
+            host.CheckList("Leads");
+            host.Ui(() => host.Get<TextBox>("LimitResults").Text = Sunny.UI.BaseConfig<FormTexts>.Current.NoLimit);
+            host.Click("BtnProses");
+            host.Leads(5);
+            Assert.Equal(10, host.Ui(() => host.Session.TargetLimit));
+        }
+
+        [Fact]
         public void LoadImagesReloadsThePage()
         {
             using var host = new Host();
