@@ -72,7 +72,7 @@ namespace Obsalin
         /// <summary>
         /// Next page, dont forget to Reprocess after this.
         /// </summary>
-        public async void ScrollAndNextPage()
+        public async Task ScrollAndNextPage()
         {
             var _result = "";
             // Any other ToolName leaves _result empty, which is not "0", so the else branch still
@@ -159,7 +159,7 @@ namespace Obsalin
 
             await Task.Delay(2000);
             // next page
-            ScrollAndNextPage();
+            await ScrollAndNextPage();
             // The delay is Lists * 0.0025 ms, truncated: 400 items give 1 ms, and fewer than 400
             // give 0.
             await Task.Delay((int)(Lists * 0.0025));

@@ -18,7 +18,7 @@ namespace Obsalin
 			{
 				Session.Category = Category.Text;
 				string kategori_id = GetCategoryId(Session.Category);
-				string url = UrlUtama + " " + kategori_id;
+				string url = UrlUtama + "/pages/articles/" + kategori_id;
 
 				if (Browser != null)
 				{

@@ -35,7 +35,7 @@ namespace Obsalin
 
 
                 WebView2.DevTools.Dom.HtmlElement elmResult = await WebView2Helper.FindElementSafe(Driver, prosesCode, true);
-                if (elmResult != null)
+                if (elmResult == null)
                 {
                     index = 7;
                     StopScrape();
@@ -54,7 +54,7 @@ namespace Obsalin
                     index = 8;
                     if (count > 0)
                     {
-                        if (!Session.IsProcessing) { GetDetail(); }
+                        if (Session.IsProcessing) { GetDetail(); }
                     }
                     else
                     {

@@ -155,9 +155,9 @@ namespace Obsalin
                 timerSaveToDb.Stop();
                 SaveToMyObsaLin();
             }
-            catch
+            catch (Exception ex)
             {
-                // ignored
+                AddLog($"Error: {ex.Message}", "Save", true);
             }
             finally
             {
@@ -171,7 +171,7 @@ namespace Obsalin
             {
                 step = 1;
                 string[] pathSessions = { App.PathSessions, Account.Code, @"talbeza", Account.Id, @"sessions" };
-                string sessionFolder = String.Concat(pathSessions);
+                string sessionFolder = System.IO.Path.Combine(pathSessions);
                 string categoryId = GetCategoryId(Session.Category);
                 string openingUrl = UrlUtama + @"/pages/articles/" + categoryId;
 
