@@ -1,6 +1,0 @@
-namespace Obsalin;
-
-public class IndonetworkUser
-{
-	public IndonetworkUserData data { get; set; }
-}
