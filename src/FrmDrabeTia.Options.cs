@@ -7,18 +7,18 @@ namespace Obsalin
     {
         private async void BtnOtherOptions_Click(object sender, EventArgs e)
         {
-            string xe = Session.Cfg.FilterUrls;
-            FrmIndonetworkCoIdSetting giu = new FrmIndonetworkCoIdSetting(Session);
-            giu.Render();
-            giu.ShowDialog();
+            string filterUrls = Session.Cfg.FilterUrls;
+            FrmIndonetworkCoIdSetting frmSetting = new FrmIndonetworkCoIdSetting(Session);
+            frmSetting.Render();
+            frmSetting.ShowDialog();
 
-            if(giu.IsOK)
+            if(frmSetting.IsOK)
             {
                 SaveSession(true);
 
-                string ez = Session.Cfg.FilterUrls;
+                string newFilterUrls = Session.Cfg.FilterUrls;
 
-                if(xe != ez)
+                if(filterUrls != newFilterUrls)
                 {
                     Driver?.DisposeAsync();
                     Browser?.DisposeBrowser();
@@ -29,7 +29,7 @@ namespace Obsalin
                 }
             }
 
-            giu.Dispose();
+            frmSetting.Dispose();
         }
                 
         private async void BtnRefreshList_Click(object sender, EventArgs e)
@@ -39,30 +39,30 @@ namespace Obsalin
 
         private async void Category_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int gna = 0;
+            int step = 0;
             try
             {
-                gna = 1;
+                step = 1;
                 Session.Category = Category.Text;
                
-                gna = 2;
-                var ony = GetCategoryId(Session.Category);
+                step = 2;
+                var categoryId = GetCategoryId(Session.Category);
 
-                gna = 3;
-                string trj = UrlUtama + "/pages/articles/" + ony;
+                step = 3;
+                string url = UrlUtama + "/pages/articles/" + categoryId;
 
-                gna = 4;
+                step = 4;
 
                 if (Browser!= null)
                 {
                     Browser.WebView.Stop();
                     
-                    await Browser.NavigateAndWaitAsync(trj, 30000);
+                    await Browser.NavigateAndWaitAsync(url, 30000);
                 }
             }
             catch (Exception ex)
             {
-                AddLog(string.Format("{1} - {0}", gna, ex.Message), "傛催催傱催", true);
+                AddLog(string.Format("{1} - {0}", step, ex.Message), "傛催催傱催", true);
             }
 
         }

@@ -12,12 +12,12 @@ namespace Obsalin
 
         private async void ScrapeResult()
         {
-            int index = 0;
+            int step = 0;
             try
             { 
-                index = 1;
+                step = 1;
                 Session.LastProcess = "";
-                index = 2;
+                step = 2;
                 //Wait loader
                 int interval = new RandomGenerator().RandomNumber(Session.Cfg.IntervalListMin, Session.Cfg.IntervalListMax);
                 ShowWaiting(interval);
@@ -31,13 +31,13 @@ namespace Obsalin
                 string prosesCode = App.ProsesCode(ToolId, "");
                 if (prosesCode.IsNullOrEmpty()) { prosesCode = "#list-result,.list-result"; }
 
-                index = 6;
+                step = 6;
 
 
                 WebView2.DevTools.Dom.HtmlElement elmResult = await WebView2Helper.FindElementSafe(Driver, prosesCode, true);
                 if (elmResult == null)
                 {
-                    index = 7;
+                    step = 7;
                     StopScrape();
                     AddLog(Sunny.UI.BaseConfig<FormTexts>.Current.NoResultStop, "“”‘’", true);
                     ShowWarningDialog(Sunny.UI.BaseConfig<FormTexts>.Current.NoResultStop, true);
@@ -47,11 +47,11 @@ namespace Obsalin
                 {
                     // scrape rendered list results again - interval
 
-                    index = 7; 
+                    step = 7; 
                     await GetList();
 
                     int count = Session.Targets.Count;
-                    index = 8;
+                    step = 8;
                     if (count > 0)
                     {
                         if (Session.IsProcessing) { GetDetail(); }
@@ -73,7 +73,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                AddLog(string.Format("GetListApi Index {0} - {1}", index, ex.Message), "‘”’“", true);
+                AddLog(string.Format("GetListApi Index {0} - {1}", step, ex.Message), "‘”’“", true);
                 StopScrape();
             }
 
@@ -82,27 +82,27 @@ namespace Obsalin
 
         private async void EntryPoint()
         {
-            int index = 0;
+            int step = 0;
             try
             {
-                index = 1;
+                step = 1;
                 await SetDataList(false);
-                index = 2;
+                step = 2;
                 int waitMax = 10000;
-                int _waitdrv = 0;
-                while (_waitdrv < waitMax / 100)
+                int waited = 0;
+                while (waited < waitMax / 100)
                 {
                     if (Browser != null) { break; }
                     await Task.Delay(100);
-                    _waitdrv++;
+                    waited++;
                 }
-                index = 3;
+                step = 3;
                 await Browser.InitBrowser(); 
                  
             }
             catch (Exception ex)
             {
-                AddLog(string.Format("GetDetailSetting Index {0} - {1}", index, ex.Message), "REZQBFBIVGAY", true);
+                AddLog(string.Format("GetDetailSetting Index {0} - {1}", step, ex.Message), "REZQBFBIVGAY", true);
             }
         }
          

@@ -87,9 +87,9 @@ namespace Obsalin
         /// <summary>Saves the leads not saved yet in this run into each chosen list and counts the answers.</summary>
         private void SaveToMyObsaLin()
         {
-            lock (LstStr)
+            lock (SavedUrls)
             {
-                var leads = Result.Datas.ToArray().Where(l => !LstStr.Contains(l.Url)).ToList();
+                var leads = Result.Datas.ToArray().Where(l => !SavedUrls.Contains(l.Url)).ToList();
                 if (leads.Count == 0) return;
                 foreach (var lead in leads)
                 {
@@ -102,7 +102,7 @@ namespace Obsalin
                         else if (answer == SaveAnswer.Updated) Session.JmlUpdate++;
                         else Session.JmlIgnored++;
                     }
-                    LstStr.Add(lead.Url);
+                    SavedUrls.Add(lead.Url);
                 }
                 AddLog(string.Format("Insert: {0}, Update: {1}, Ignored: {2}", Session.JmlInsert, Session.JmlUpdate, Session.JmlIgnored), "Save", true);
             }

@@ -20,8 +20,8 @@ namespace Obsalin
                 errorStep = 1;
                 await SetDataList();
                 errorStep = 2;
-                int total2 = 10000;
-                for (int index = 0; index < total2 / 100; index++)
+                int waitMax = 10000;
+                for (int index = 0; index < waitMax / 100; index++)
                 {
                     if (Browser != null) break;
                     await Task.Delay(100);

@@ -35,7 +35,7 @@ namespace Obsalin
                 FrmMenu.SetStatusBar(Account, $"");
                 Log.ClearData();
                 Result.ClearData();
-                LstStr.Clear();
+                SavedUrls.Clear();
                 Session.Targets.Clear();
                 Session.SearchKeyword = "";
                 Session.Category = Category.Text;

@@ -37,7 +37,7 @@ namespace Obsalin
 
         bool IsLastSessionNotCompleted = false;
         DateTime LastUpdateSession = DateTime.Now;
-        private List<string> LstStr = new List<string>();
+        private List<string> SavedUrls = new List<string>();
         private readonly HtmlParser Parser = new HtmlParser();
         private readonly System.Timers.Timer timerSaveSetting = new System.Timers.Timer { Interval = 30000, Enabled = false };
         private readonly System.Timers.Timer timerSaveToDb = new System.Timers.Timer { Interval = 3000, Enabled = false };
