@@ -32,13 +32,13 @@ namespace Obsalin
             FilterPhoneInitial = Module1.SERT("", 1630304345);
             Username = "";
             Password = "";
-            IsSaveOnlyHasPhone = (false | false);
-            IntervalListMin = (1 | 0);
-            IntervalListMax = (5 | 0);
-            IntervalNextPageMin = (1 | 0);
-            IntervalNextPageMax = (5 | 0);
-            IntervalDetailMin = (1 | 0);
-            IntervalDetailMax = (5 | 0);
+            IsSaveOnlyHasPhone = false;
+            IntervalListMin = 1;
+            IntervalListMax = 5;
+            IntervalNextPageMin = 1;
+            IntervalNextPageMax = 5;
+            IntervalDetailMin = 1;
+            IntervalDetailMax = 5;
             FilterUrls = Module1.SERT("", 1897283182);
         }
     }

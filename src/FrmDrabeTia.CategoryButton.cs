@@ -25,8 +25,6 @@ namespace Obsalin
 					Browser.WebView.Stop();
 					await Browser.NavigateAndWaitAsync(url, 30000);
 				}
-				kategori_id = null;
-				url = null;
 			}
 			catch (Exception ex)
 			{

@@ -65,8 +65,6 @@ namespace Obsalin
                     
                 }
 
-                prosesCode = null;
-                elmResult = null;
                
 
 

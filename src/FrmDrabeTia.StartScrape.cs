@@ -31,8 +31,8 @@ namespace Obsalin
                 Session.IsLoadImage = IsLoadImages.Checked;
                 step = 4;
                 Session.LastProcess = "";
-                AddLog(Sunny.UI.BaseConfig<FormTexts>.Current.Starting, $"", true);
-                FrmMenu.SetStatusBar(Account, $"");
+                AddLog(Sunny.UI.BaseConfig<FormTexts>.Current.Starting, "", true);
+                FrmMenu.SetStatusBar(Account, "");
                 Log.ClearData();
                 Result.ClearData();
                 SavedUrls.Clear();

@@ -46,7 +46,7 @@ namespace Obsalin
 					Log.AdaPerubahan = true;
 					Result.Datas = Session.Results;
 					Result.AdaPerubahan = true;
-					((dynamic)FrmMenu).setTotalProcess(Account, Result.Datas.Count.ToString());
+					FrmMenu.setTotalProcess(Account, Result.Datas.Count.ToString());
 					timerSaveSetting.Enabled = true;
 					await Browser.InitDriver("");
 				}

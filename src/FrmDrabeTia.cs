@@ -84,7 +84,7 @@ namespace Obsalin
 
         void BtnProses_Click(object sender, EventArgs e)
         {
-            if (Session.IsProcessing == (0 != 0)) StartScrape();
+            if (!Session.IsProcessing) StartScrape();
             else
             {
                 StopScrape();
@@ -107,7 +107,7 @@ namespace Obsalin
         {
             if (e.KeyCode == Keys.Enter)
             {
-                e.Handled = (1 != 0);
+                e.Handled = true;
                 BtnProses_Click(this, e);
             }
         }
